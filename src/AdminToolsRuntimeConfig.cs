@@ -1,0 +1,6 @@
+namespace AtDataModel;
+
+public class AdminToolsRuntimeConfig
+{
+    public required IMainThreadDispatcher MainThreadDispatcher { get; init; }
+}

@@ -1,0 +1,8 @@
+namespace AtDataModel.Contracts
+{
+    public enum DevicesLibExtensionPoint
+    {
+        CommunicationModule,
+        Service
+    }
+}

@@ -1,0 +1,11 @@
+namespace AtDataModel.Contracts
+{
+    public enum MessageType
+    {
+        none,
+        Information,
+        Warning,
+        Error,
+        N
+    }
+}

@@ -1,0 +1,4 @@
+namespace AtDataModel.Contracts
+{
+    public delegate void UpdateProgressDelegate(RunningOperationData data);
+}

@@ -1,0 +1,9 @@
+namespace AtDataModel
+{
+    internal class DirectoryLibraryFsStub : DirectoryLibraryFs
+    {
+        private DirectoryLibraryFsStub() : base() { }
+
+        internal static readonly DirectoryLibraryFsStub Instance = new DirectoryLibraryFsStub();
+    }
+}

@@ -1,0 +1,7 @@
+namespace AtDataModel
+{
+    public interface IAdminToolsCoreInitializer
+    {
+        Task Init(CancellationToken cancellationToken = default);
+    }
+}

@@ -1,0 +1,10 @@
+namespace AtDataModel
+{
+    public enum LibErrCodes
+    {
+        Ok,
+        SessionClosed,
+        OperationCancelled,
+        Other
+    }
+}

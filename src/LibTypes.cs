@@ -1,0 +1,10 @@
+namespace AtDataModel
+{
+    public enum LibTypes
+    {
+        Device,
+        CommChannel,
+        Protocol,
+        N
+    }
+}

@@ -1,0 +1,9 @@
+namespace AtDataModel
+{
+    public enum ParStates
+    {
+        Unchecked,
+        Checked,
+        Executed
+    }
+}

@@ -1,0 +1,11 @@
+namespace AtDataModel
+{
+    public enum ParTypes
+    {
+        Show,
+        Read,
+        Write,
+        ReadWrite,
+        Execute
+    }
+}

@@ -1,0 +1,11 @@
+namespace AtDataModel
+{
+    public enum ReadDataStrategy
+    {
+        none,
+        Single,
+        All,
+        Depth,
+        Interval
+    }
+}

@@ -1,0 +1,8 @@
+namespace AtDataModel.UILib;
+
+public enum DeviceSessionStatus
+{
+    Offline,
+    Online,
+    Idle
+}

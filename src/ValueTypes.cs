@@ -1,0 +1,13 @@
+namespace AtDataModel
+{
+    public enum ValueTypes
+    {
+        String,
+        Int64,
+        Double,
+        DateTime,
+        Image,
+        TimeSpan,
+        Boolean,
+    }
+}
