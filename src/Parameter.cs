@@ -150,7 +150,7 @@ namespace AtDataModel
 				if (value == _ExecState)
 					return;
 				_ExecState = value;
-				GlobalAdminToolsRuntimeContext.GetConfig().MainThreadDispatcher(() => OnPropertyChanged(nameof(ExecState)));
+				GlobalAdminToolsRuntimeContext.GetConfig().MainThreadDispatcher.Invoke(() => OnPropertyChanged(nameof(ExecState)));
 			}
 		}
 

@@ -1,5 +1,3 @@
-using AtDataModel.ExcelExport;
-using AtDataModel.TemperaryTool;
 using CommunityToolkit.Mvvm.ComponentModel;
 using System.Reflection;
 using System.Text.Json.Serialization;

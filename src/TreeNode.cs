@@ -25,7 +25,7 @@ public partial class TreeNode : ObservableObject
                 return;
             _visible = value;
             // попадается в AT_Browser - не понятно почему -> нужен MainThreadDispatcher
-            GlobalAdminToolsRuntimeContext.GetConfig().MainThreadDispatcher(() => OnPropertyChanged(nameof(Visible)));
+            GlobalAdminToolsRuntimeContext.GetConfig().MainThreadDispatcher.Invoke(() => OnPropertyChanged(nameof(Visible)));
         }
     }
 

@@ -38,5 +38,22 @@ namespace AtDataModel
 
             return result;
         }
+
+        /// <summary>
+        /// Returns every item of the tree, at any depth, each item before its children.
+        /// </summary>
+        /// <typeparam name="T">Type of the tree items.</typeparam>
+        /// <param name="items">Items of the top level.</param>
+        /// <param name="childrenSelector">Function returning the children of an item.</param>
+        /// <returns>All items of the tree.</returns>
+        public static IEnumerable<T> LinearizeTree<T>(this IEnumerable<T> items, Func<T, IEnumerable<T>> childrenSelector)
+        {
+            foreach (var item in items)
+            {
+                yield return item;
+                foreach (var child in childrenSelector(item).LinearizeTree(childrenSelector))
+                    yield return child;
+            }
+        }
     }
 }
