@@ -46,7 +46,7 @@ public class AtApplicationState : ObservableObject
             _selectedDevice = newValue;
             // The field is already updated, so hub subscribers see the new device before bindings
             // are notified.
-            _eventHub.Emit(this, new SelectedDeviceChangedEvent(oldValue, newValue));
+            _eventHub?.Emit(this, new SelectedDeviceChangedEvent(oldValue, newValue));
             OnPropertyChanged(nameof(SelectedDevice));
          }
       }
@@ -70,7 +70,7 @@ public class AtApplicationState : ObservableObject
 
          // смена культуры UI-потока
          Thread.CurrentThread.CurrentUICulture = _culture ?? DefaultCulture;
-         _eventHub.Emit(this, new CultureChangedEvent(_culture));   // рассылка события для всех VM/контроллов
+         _eventHub?.Emit(this, new CultureChangedEvent(_culture));   // рассылка события для всех VM/контроллов
 
          OnPropertyChanged(nameof(CultureInfo));
       }

@@ -44,10 +44,12 @@ namespace AtDataModel
             if (rec is JournalPageData jr)
             {
                 jr.ReadDataStrategy = this.ReadDataStrategy;
-                // Only the active strategy's settings are copied; the target's other strategies
-                // keep their values. The lookup relies on every instance holding All, Depth and
-                // Interval entries.
-                jr.ReadSettings[this.ReadDataStrategy].CopyFrom(this.ReadSettings[this.ReadDataStrategy]);
+                // Only the active strategy's settings are copied, and only where both pages hold
+                // that strategy (All, Depth and Interval); the target's other strategies keep
+                // their values.
+                if (this.ReadSettings.TryGetValue(this.ReadDataStrategy, out var settings)
+                    && jr.ReadSettings.TryGetValue(this.ReadDataStrategy, out var target))
+                    target.CopyFrom(settings);
                 foreach(var journal in Journals)
                 {
                     // Journals are matched by Symbol and only IsSelected is copied. Source
