@@ -44,12 +44,11 @@ namespace AtDataModel
             if (rec is JournalPageData jr)
             {
                 jr.ReadDataStrategy = this.ReadDataStrategy;
-                // Only the active strategy's settings are copied, and only where both pages hold
-                // that strategy (All, Depth and Interval); the target's other strategies keep
-                // their values.
-                if (this.ReadSettings.TryGetValue(this.ReadDataStrategy, out var settings)
-                    && jr.ReadSettings.TryGetValue(this.ReadDataStrategy, out var target))
-                    target.CopyFrom(settings);
+                // Only the active strategy's settings are copied, and only where ReadSettings
+                // holds that strategy (All, Depth and Interval; every page holds the same ones);
+                // the target's other strategies keep their values.
+                if (this.ReadSettings.TryGetValue(this.ReadDataStrategy, out var settings))
+                    jr.ReadSettings[this.ReadDataStrategy].CopyFrom(settings);
                 foreach(var journal in Journals)
                 {
                     // Journals are matched by Symbol and only IsSelected is copied. Source
