@@ -47,15 +47,15 @@ public class AtApplicationStateTests
         var hub = new RecordingHub();
         var state = new AtApplicationState(hub);
         var device = new AtNetDevice(new TestLibraryDevice("A"));
-        var other = new AtApplicationState
-        {
-            TabKind = AtTabKind.Net,
-            SelectedDevice = device,
-            CultureInfo = new CultureInfo("en-US"),
-        };
+        var other = new AtApplicationState { TabKind = AtTabKind.Net };
+        var notices = new List<string?>();
+        other.PropertyChanged += (_, e) => notices.Add(e.PropertyName);
+        other.SelectedDevice = device;
+        other.CultureInfo = new CultureInfo("en-US");
 
         state.Apply(other);
 
+        Assert.Equal([nameof(AtApplicationState.SelectedDevice), nameof(AtApplicationState.CultureInfo)], notices);
         Assert.Equal(AtTabKind.Net, state.TabKind);
         Assert.Same(device, state.SelectedDevice);
         Assert.Equal("en-US", state.CultureInfo!.Name);
