@@ -31,16 +31,15 @@ namespace AtDataModel
         {
             // Nothing subscribes to the new copy yet, so its setters' change notifications reach
             // no one.
-            SpecialDays Copy = new();
-            PropertyInfo[] NewAssemblyValues = typeof(SpecialDays).GetProperties();
-            foreach (PropertyInfo property in NewAssemblyValues)
+            SpecialDays copy = new();
+            foreach (PropertyInfo property in typeof(SpecialDays).GetProperties())
             {
                 if (property.CanRead && property.CanWrite)
                 {
-                    property.SetValue(Copy, property.GetValue(uniqueOriginal));
+                    property.SetValue(copy, property.GetValue(uniqueOriginal));
                 }
             }
-            return Copy;
+            return copy;
         }
 
 
