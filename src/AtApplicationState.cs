@@ -37,16 +37,15 @@ public class AtApplicationState : ObservableObject
       set
       {
          var oldValue = _selectedDevice;
-         var newValue = value;
 
          // Compared by reference, so an equal but distinct device instance still counts as a
          // change.
-         if (!ReferenceEquals(oldValue, newValue))
+         if (!ReferenceEquals(oldValue, value))
          {
-            _selectedDevice = newValue;
+            _selectedDevice = value;
             // The field is already updated, so hub subscribers see the new device before bindings
             // are notified.
-            _eventHub?.Emit(this, new SelectedDeviceChangedEvent(oldValue, newValue));
+            _eventHub?.Emit(this, new SelectedDeviceChangedEvent(oldValue, value));
             OnPropertyChanged(nameof(SelectedDevice));
          }
       }

@@ -167,7 +167,7 @@ namespace AtDataModel
 			// leaves the group's CheckAll alone. Each ParValue is a new object with its own
 			// validator set, while Value, EditorObj and ValueUpdated refer to the same objects as
 			// the source.
-			var result = new Parameter
+			return new Parameter
 			{
 				ParType = ParType,
 				Editable = Editable,
@@ -187,8 +187,6 @@ namespace AtDataModel
 						ValueUpdated = x.ValueUpdated
 					}))
 			};
-
-			return result;
 		}
 
         void CheckGroupCheckAll()
