@@ -52,9 +52,9 @@ public abstract class AtNetCommChannel : NetDirectoryLib, AtLibrary, IListItems<
     /// TimeoutException after about 500 ms; cancellation carrying any other token propagates
     /// unchanged.
     /// </summary>
-    public async ValueTask<int> ReadAsync(byte[] buffer, int timeoutMS = -1)
+    public async ValueTask<int> ReadAsync(byte[] buffer, int timeoutMS = Timeout.Infinite)
     {
-        ArgumentOutOfRangeException.ThrowIfLessThan(timeoutMS, -1);
+        ArgumentOutOfRangeException.ThrowIfLessThan(timeoutMS, Timeout.Infinite);
 
         using var cts = timeoutMS >= 0
                            ? new CancellationTokenSource(TimeSpan.FromMilliseconds(timeoutMS))
@@ -73,9 +73,9 @@ public abstract class AtNetCommChannel : NetDirectoryLib, AtLibrary, IListItems<
     /// <summary>
     /// Same timeout rules as the timed ReadAsync.
     /// </summary>
-    public async ValueTask<int> WriteAsync(byte[] buffer, int timeoutMS = -1)
+    public async ValueTask<int> WriteAsync(byte[] buffer, int timeoutMS = Timeout.Infinite)
     {
-        ArgumentOutOfRangeException.ThrowIfLessThan(timeoutMS, -1);
+        ArgumentOutOfRangeException.ThrowIfLessThan(timeoutMS, Timeout.Infinite);
 
         using var cts = timeoutMS >= 0
                            ? new CancellationTokenSource(TimeSpan.FromMilliseconds(timeoutMS))

@@ -7,7 +7,7 @@ using Oblatia.Hes.Exchanger.Core;
 using Oblatia.Hes.Exchanger.Core.Abstractions;
 public static class HesChannelExtensions
 {
-    public static async ValueTask<int> ReadAsync(this Channel self, byte[] buffer, int timeout = -1)
+    public static async ValueTask<int> ReadAsync(this Channel self, byte[] buffer, int timeout = Timeout.Infinite)
     {
         using var cts = timeout >= 0 ? new CancellationTokenSource(TimeSpan.FromMilliseconds(timeout)) : new CancellationTokenSource();
 
@@ -22,7 +22,7 @@ public static class HesChannelExtensions
         }
     }
 
-    public static async ValueTask<int> WriteAsync(this Channel self, byte[] buffer, int timeout = -1)
+    public static async ValueTask<int> WriteAsync(this Channel self, byte[] buffer, int timeout = Timeout.Infinite)
     {
         using var cts = timeout >= 0 ? new CancellationTokenSource(TimeSpan.FromMilliseconds(timeout)) : new CancellationTokenSource();
 
